@@ -49,7 +49,7 @@ namespace MetinŞifrelemeÇözme
                 baglanti.Open();
             }
         }
-        private bool IsValidEmail(string email)
+        internal static bool IsValidEmail(string email)
         {
             string pattern = @"^[^@\s]+@[^@\s]+\.[^@\s]+$";
             Regex regex = new Regex(pattern);
@@ -73,7 +73,6 @@ namespace MetinŞifrelemeÇözme
                 // the trimmed value that is actually saved.
                 if (baslik.Length < 101)
                 {
-                    // An invalid e-mail gets no message; the click simply does nothing.
                     if (IsValidEmail(iletisim))
                     {
                         int tryCount = 3; // Deneme sayısı
@@ -86,10 +85,8 @@ namespace MetinŞifrelemeÇözme
                                 {
                                     baglanti.Open();
                                 }
-                                // The insert, the success message, closing the connection and the
-                                // return to the login form all sit inside the try, so an exception
-                                // from any of them counts as a failed attempt and the whole block,
-                                // insert included, runs again.
+                                // Only the insert is retried; the success message and the return
+                                // to the login form run once, after the loop.
                                 MySqlCommand komut = new MySqlCommand("Insert into destek (baslik, talep, tur, mail, tarih, yanitlandimi) values (@baslik, @talep, @tur, @mail, @tarih, @yanitlandimi)", baglanti);
                                 komut.Parameters.AddWithValue("@baslik", baslik);
                                 komut.Parameters.AddWithValue("@talep", talep);
@@ -100,17 +97,6 @@ namespace MetinŞifrelemeÇözme
                                 // a boolean value.
                                 komut.Parameters.AddWithValue("@yanitlandimi", false.ToString());
                                 komut.ExecuteNonQuery();
-                                MessageBox.Show("Destek Talebi Oluşturuldu, En Kısa Sürede E-Mail Adresinize Dönüş Yapılacak", "Metin-Görsel Şifreleme/Çözme Talep Oluşturma", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                baglanti.Close();
-                                // basa marks that this form was opened from the login screen; the
-                                // form is hidden rather than closed, so FormClosing does not run
-                                // here and no second login form is shown.
-                                if (basa)
-                                {
-                                    girisyap girisFormu = new girisyap();
-                                    this.Hide();
-                                    girisFormu.Show();
-                                }
                                 break;
                             }
                             catch (Exception ex)
@@ -121,13 +107,28 @@ namespace MetinŞifrelemeÇözme
                                 if (currentTry >= tryCount)
                                 {
                                     MessageBox.Show("Talep Oluşturulamadı Hata: " + ex.Message + "\n Daha Sonra Tekrar Deneyin.", "Metin-Görsel Şifreleme/Çözme Talep Oluşturma", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                                    // After the third failure the error has already been shown,
-                                    // and the exception then leaves the click handler unhandled.
-                                    throw; // Tüm denemeler tükendiğinde hatayı tekrar fırlat
+                                    // After the third failure the error is shown and the form
+                                    // stays open with its text, so the user can try again later.
+                                    return;
                                 }
                                 Thread.Sleep(250); // 250 milisaniye beklet
                             }
                         }
+                        MessageBox.Show("Destek Talebi Oluşturuldu, En Kısa Sürede E-Mail Adresinize Dönüş Yapılacak", "Metin-Görsel Şifreleme/Çözme Talep Oluşturma", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        baglanti.Close();
+                        // basa marks that this form was opened from the login screen; the
+                        // form is hidden rather than closed, so FormClosing does not run
+                        // here and no second login form is shown.
+                        if (basa)
+                        {
+                            girisyap girisFormu = new girisyap();
+                            this.Hide();
+                            girisFormu.Show();
+                        }
+                    }
+                    else
+                    {
+                        MessageBox.Show("Geçerli Bir E-Mail Adresi Girin.", "Metin-Görsel Şifreleme/Çözme Talep Oluşturma", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
                 else
