@@ -9,15 +9,6 @@ namespace MetinŞifrelemeÇözme.Tests
 {
     public class GirisTestleri
     {
-        static girisyap Giris(string kullanici, string parola)
-        {
-            girisyap form = new girisyap();
-            form.Show();
-            Al<TextBox>(form, "textBox1").Text = kullanici;
-            Al<TextBox>(form, "textBox2").Text = parola;
-            return form;
-        }
-
         [Fact]
         public void KullaniciAdiIleGirisAnahtariVeSonGirisiYazar()
         {

@@ -24,10 +24,7 @@ namespace MetinŞifrelemeÇözme.Tests
         static bool GirisYapar(string kullanici, string parola)
         {
             int anaPencereler = Sayi<Form1>();
-            girisyap form = new girisyap();
-            form.Show();
-            Al<TextBox>(form, "textBox1").Text = kullanici;
-            Al<TextBox>(form, "textBox2").Text = parola;
+            girisyap form = Giris(kullanici, parola);
             Mesajlar(() => Cagir(form, "giris"));
             form.Hide();
             bool acildi = Sayi<Form1>() > anaPencereler;

@@ -45,6 +45,16 @@ namespace MetinŞifrelemeÇözme.Tests
             nesne.GetType().GetMethod(ad, Uyeler).Invoke(nesne, degerler);
         }
 
+        // A login window, shown as the program shows it, with both boxes typed in.
+        public static girisyap Giris(string kullanici, string parola)
+        {
+            girisyap form = new girisyap();
+            form.Show();
+            Al<TextBox>(form, "textBox1").Text = kullanici;
+            Al<TextBox>(form, "textBox2").Text = parola;
+            return form;
+        }
+
         // The newest visible form of this type.
         public static T Acik<T>() where T : Form
         {
