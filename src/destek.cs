@@ -87,16 +87,18 @@ namespace MetinŞifrelemeÇözme
                                 }
                                 // Only the insert is retried; the success message and the return
                                 // to the login form run once, after the loop.
-                                MySqlCommand komut = new MySqlCommand("Insert into destek (baslik, talep, tur, mail, tarih, yanitlandimi) values (@baslik, @talep, @tur, @mail, @tarih, @yanitlandimi)", baglanti);
-                                komut.Parameters.AddWithValue("@baslik", baslik);
-                                komut.Parameters.AddWithValue("@talep", talep);
-                                komut.Parameters.AddWithValue("@tur", tur);
-                                komut.Parameters.AddWithValue("@mail", iletisim);
-                                komut.Parameters.AddWithValue("@tarih", tarih);
-                                // The answered flag is stored as the string form of false, not as
-                                // a boolean value.
-                                komut.Parameters.AddWithValue("@yanitlandimi", false.ToString());
-                                komut.ExecuteNonQuery();
+                                using (MySqlCommand komut = new MySqlCommand("Insert into destek (baslik, talep, tur, mail, tarih, yanitlandimi) values (@baslik, @talep, @tur, @mail, @tarih, @yanitlandimi)", baglanti))
+                                {
+                                    komut.Parameters.AddWithValue("@baslik", baslik);
+                                    komut.Parameters.AddWithValue("@talep", talep);
+                                    komut.Parameters.AddWithValue("@tur", tur);
+                                    komut.Parameters.AddWithValue("@mail", iletisim);
+                                    komut.Parameters.AddWithValue("@tarih", tarih);
+                                    // The answered flag is stored as the string form of false, not as
+                                    // a boolean value.
+                                    komut.Parameters.AddWithValue("@yanitlandimi", false.ToString());
+                                    komut.ExecuteNonQuery();
+                                }
                                 break;
                             }
                             catch (Exception ex)

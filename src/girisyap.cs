@@ -104,8 +104,11 @@ namespace MetinŞifrelemeÇözme
             {
                 baglatni.Open();
             }
-            MySqlCommand sql = new MySqlCommand("SELECT * from kullanicilar", baglatni);
+            MySqlCommand sql = new MySqlCommand("SELECT * from kullanicilar WHERE (kullanici = @kullaniciadi OR mail = @kullaniciadi) AND parola = @parola", baglatni);
+            sql.Parameters.AddWithValue("@kullaniciadi", kullaniciadi);
+            sql.Parameters.AddWithValue("@parola", parola);
             MySqlDataReader oku = sql.ExecuteReader();
+            varmi = false;
 
             while (oku.Read())
             {

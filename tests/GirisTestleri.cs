@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
+using MySql.Data.MySqlClient;
 using Şifreleme;
 using Xunit;
 using static MetinŞifrelemeÇözme.Tests.Yardimci;
@@ -51,13 +52,26 @@ namespace MetinŞifrelemeÇözme.Tests
             Sql("INSERT INTO kullanicilar (kullanici, parola, mail, anahtar) VALUES (@p0, 'gizli', @p1, 'ABCDEFGHIJKLMNOP')", ad, ad + "@ornek.com");
             girisyap form = Giris(ad, "yanlis");
             int anaPencereler = Sayi<Form1>();
+            long gelenSatirlar = GelenSatirlar();
 
             Assert.Equal(new[] { "Kullanıcı Adı veya Şifre Yanlış." }, Mesajlar(() => Cagir(form, "button4_Click", null, null)));
 
+            // No account's row, nor its stored password, reaches the program.
+            Assert.Equal(gelenSatirlar, GelenSatirlar());
             Assert.Equal(anaPencereler, Sayi<Form1>());
             Assert.True(form.Visible);
             Assert.Equal(DBNull.Value, Sql("SELECT songiris FROM kullanicilar WHERE kullanici = @p0", ad));
             form.Hide();
+        }
+
+        // The rows that the server has sent to the program's own connection so far.
+        static long GelenSatirlar()
+        {
+            using (MySqlDataReader oku = new MySqlCommand("SHOW SESSION STATUS LIKE 'Rows_sent'", girisyap.baglatni).ExecuteReader())
+            {
+                oku.Read();
+                return Convert.ToInt64(oku[1]);
+            }
         }
 
         [Fact]
