@@ -16,7 +16,7 @@ namespace MetinŞifrelemeÇözme
         /// The connection object is shared with girisyap, so opening or closing it here changes its
         /// state for that form as well.
         /// </summary>
-        private MySqlConnection baglanti = girisyap.baglatni;
+        private MySqlConnection baglanti = girisyap.baglanti;
 
         public destek()
         {

@@ -16,7 +16,7 @@ namespace MetinŞifrelemeÇözme
 {
     public class girisyap : Form
     {
-        public static MySqlConnection baglatni = new MySqlConnection("Server=db.example;Database=app_db;Uid=app_user;Pwd=YOUR_DB_PASSWORD;charset=utf8mb4;Connection Timeout=99999999;Default Command Timeout=99999999;Pooling=true;Max Pool Size=100;");
+        public static MySqlConnection baglanti = new MySqlConnection("Server=db.example;Database=app_db;Uid=app_user;Pwd=YOUR_DB_PASSWORD;charset=utf8mb4;Connection Timeout=99999999;Default Command Timeout=99999999;Pooling=true;Max Pool Size=100;");
         public static string kullaniciadi = "";
         public static bool oturum;
         public static string songiris;
@@ -55,7 +55,7 @@ namespace MetinŞifrelemeÇözme
         }
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            baglatni.Close();
+            baglanti.Close();
             kayit dd = new kayit();
             this.Hide();
             dd.Show();
@@ -63,9 +63,9 @@ namespace MetinŞifrelemeÇözme
 
         private void linkLabel2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            if(baglatni.State.ToString() == "Open")
+            if(baglanti.State.ToString() == "Open")
             {
-                baglatni.Close();
+                baglanti.Close();
             }
             sifirla dd = new sifirla();
             this.Hide();
@@ -80,7 +80,7 @@ namespace MetinŞifrelemeÇözme
 
 
 
-                baglatni.Close();
+                baglanti.Close();
                 kullaniciadi = "Oturum Açılmadı";
                 oturum = false;
                 Form1 dd = new Form1();
@@ -100,11 +100,11 @@ namespace MetinŞifrelemeÇözme
         {
             kullaniciadi = textBox1.Text.ToLower().Trim();
             parola = textBox2.Text.Trim();
-            if (baglatni.State.ToString() == "Closed")
+            if (baglanti.State.ToString() == "Closed")
             {
-                baglatni.Open();
+                baglanti.Open();
             }
-            MySqlCommand sql = new MySqlCommand("SELECT * from kullanicilar WHERE (kullanici = @kullaniciadi OR mail = @kullaniciadi) AND parola = @parola", baglatni);
+            MySqlCommand sql = new MySqlCommand("SELECT * from kullanicilar WHERE (kullanici = @kullaniciadi OR mail = @kullaniciadi) AND parola = @parola", baglanti);
             sql.Parameters.AddWithValue("@kullaniciadi", kullaniciadi);
             sql.Parameters.AddWithValue("@parola", parola);
             MySqlDataReader oku = sql.ExecuteReader();
@@ -130,7 +130,7 @@ namespace MetinŞifrelemeÇözme
             {
 
                 //anahtarı almak için arama yaparken kullaniciadiın kullanicilar sütunundamı yoksa maillerdemi olduğunu burada buluyoruz.
-                sql = new MySqlCommand("SELECT anahtar FROM kullanicilar WHERE kullanici = @kullaniciadi", baglatni);
+                sql = new MySqlCommand("SELECT anahtar FROM kullanicilar WHERE kullanici = @kullaniciadi", baglanti);
                 sql.Parameters.AddWithValue("@kullaniciadi", kullaniciadi);
                 object result = sql.ExecuteScalar();
                 if (result != null)
@@ -140,12 +140,12 @@ namespace MetinŞifrelemeÇözme
                 else
                 {
 
-                    sql = new MySqlCommand("SELECT anahtar FROM kullanicilar WHERE mail = @kullaniciadi", baglatni);
+                    sql = new MySqlCommand("SELECT anahtar FROM kullanicilar WHERE mail = @kullaniciadi", baglanti);
                     sql.Parameters.AddWithValue("@kullaniciadi", kullaniciadi);
                     result = sql.ExecuteScalar();
                     anahtar = result.ToString().Trim();
 
-                    sql = new MySqlCommand("SELECT kullanici FROM kullanicilar WHERE mail = @kullaniciadi", baglatni);
+                    sql = new MySqlCommand("SELECT kullanici FROM kullanicilar WHERE mail = @kullaniciadi", baglanti);
                     sql.Parameters.AddWithValue("@kullaniciadi", kullaniciadi);
                     result = sql.ExecuteScalar();
                     kullaniciadi = result.ToString().Trim();
@@ -156,7 +156,7 @@ namespace MetinŞifrelemeÇözme
                 Form1.IV = System.Text.Encoding.UTF8.GetBytes(anahtar);
 
                 //son giriş yapılan zamanı alındı
-                sql = new MySqlCommand("SELECT songiris FROM kullanicilar WHERE kullanici = @kullaniciadi", baglatni);
+                sql = new MySqlCommand("SELECT songiris FROM kullanicilar WHERE kullanici = @kullaniciadi", baglanti);
                 sql.Parameters.AddWithValue("@kullaniciadi", kullaniciadi);
                 result = sql.ExecuteScalar();
                 songiris = result.ToString();
@@ -169,17 +169,17 @@ namespace MetinŞifrelemeÇözme
                 string tarih = DateTime.Now.ToString("dd.MM.yyyy");
                 string saat = DateTime.Now.ToString("HH:mm:ss");
                 string tarihsaat = tarih + " " + saat;
-                sql = new MySqlCommand("UPDATE kullanicilar SET songiris=@p1 WHERE kullanici=@kullanici", baglatni);
+                sql = new MySqlCommand("UPDATE kullanicilar SET songiris=@p1 WHERE kullanici=@kullanici", baglanti);
                 sql.Parameters.AddWithValue("@kullanici", kullaniciadi);
                 sql.Parameters.AddWithValue("@p1", tarihsaat);
                 sql.ExecuteNonQuery();
-                baglatni.Close();
+                baglanti.Close();
 
                 oturum = true;
 
-                if (baglatni.State.ToString() == "Open")
+                if (baglanti.State.ToString() == "Open")
                 {
-                    baglatni.Close();
+                    baglanti.Close();
                 }
 
                 //giriş yapıldıktan sonra programın hangi formda başlayacağı burada belirlenir
@@ -271,13 +271,13 @@ namespace MetinŞifrelemeÇözme
 
         private void girisyap_Shown(object sender, EventArgs e)
         {
-            if (baglatni.State.ToString() == "Closed")
+            if (baglanti.State.ToString() == "Closed")
             {
-                baglatni.Open();
+                baglanti.Open();
             }
             version = GetApplicationVersion();
             label2.Text = "Sürüm: " + version;
-            MySqlCommand sql = new MySqlCommand("SELECT version FROM version", baglatni);
+            MySqlCommand sql = new MySqlCommand("SELECT version FROM version", baglanti);
             sql.Parameters.AddWithValue("@version", version);
             object result = sql.ExecuteScalar();
             if (result != null)
@@ -320,9 +320,9 @@ namespace MetinŞifrelemeÇözme
                     }
                     else if (dada == DialogResult.No)
                     {
-                        if (baglatni.State.ToString() == "Open")
+                        if (baglanti.State.ToString() == "Open")
                         {
-                            baglatni.Close();
+                            baglanti.Close();
                         }
                         SetControlsEnabled(this, false);
                         linkLabel4.Enabled = true;
@@ -364,9 +364,9 @@ namespace MetinŞifrelemeÇözme
 
         private void linkLabel4_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            if (baglatni.State.ToString() == "Open")
+            if (baglanti.State.ToString() == "Open")
             {
-                baglatni.Close();
+                baglanti.Close();
             }
             destek rt = new destek();
             destek.basa = true;

@@ -10,7 +10,7 @@ namespace MetinŞifrelemeÇözme
 {
     public class kayit : Form
     {
-        private MySqlConnection baglanti = girisyap.baglatni;
+        private MySqlConnection baglanti = girisyap.baglanti;
 
         public kayit()
         {

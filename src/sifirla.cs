@@ -8,7 +8,7 @@ namespace MetinŞifrelemeÇözme
 {
     public class sifirla : Form
     {
-        private MySqlConnection baglanti = girisyap.baglatni;
+        private MySqlConnection baglanti = girisyap.baglanti;
 
         public sifirla()
         {

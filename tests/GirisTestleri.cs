@@ -67,7 +67,7 @@ namespace MetinŞifrelemeÇözme.Tests
         // The rows that the server has sent to the program's own connection so far.
         static long GelenSatirlar()
         {
-            using (MySqlDataReader oku = new MySqlCommand("SHOW SESSION STATUS LIKE 'Rows_sent'", girisyap.baglatni).ExecuteReader())
+            using (MySqlDataReader oku = new MySqlCommand("SHOW SESSION STATUS LIKE 'Rows_sent'", girisyap.baglanti).ExecuteReader())
             {
                 oku.Read();
                 return Convert.ToInt64(oku[1]);
