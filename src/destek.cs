@@ -151,7 +151,7 @@ namespace MetinŞifrelemeÇözme
 
         private void richTextBox1_TextChanged(object sender, EventArgs e)
         {
-            label5.Text = String.Format("{0}/{1}",richTextBox1.Text.Length,100);
+            label5.Text = String.Format("{0}/{1}",richTextBox1.Text.Length,richTextBox1.MaxLength);
             // The counter turns red from 90 characters, ten short of the 100 limit.
             if (richTextBox1.Text.Length > 89)
             {
